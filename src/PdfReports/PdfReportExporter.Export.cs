@@ -15,9 +15,9 @@ namespace PdfReports
         {
 
 
-            // Nothing happens unless wVLYonBTTER(9080) returns true: no dialog, no file and no
+            // Nothing happens when wVLYonBTTER(9080) returns true: no dialog, no file and no
             // message.
-            if (ReportTextCatalog.KeyLookup.wVLYonBTTER(9080))
+            if (!ReportTextCatalog.KeyLookup.wVLYonBTTER(9080))
             {
                 BaseFont bf = BaseFont.CreateFont(ReportTextCatalog.KeyLookup.U34YoJsj5cf(14994), ReportTextCatalog.KeyLookup.U34YoJsj5cf(15050), BaseFont.EMBEDDED);
                 Font font5 = new Font(bf, 12, Font.NORMAL);
@@ -148,8 +148,8 @@ namespace PdfReports
         }
         public void ExportConnectionReport()
         {
-            // The flag check here has the opposite sense to ExportReport: a true result from
-            // wVLYonBTTER(9084) ends the method before any dialog opens.
+            // As in ExportReport, a true result from wVLYonBTTER(9084) ends the method before any
+            // dialog opens.
             if (ReportTextCatalog.KeyLookup.wVLYonBTTER(9084))
             {
                 return;

@@ -1,6 +1,58 @@
 namespace App.Resources {
     internal partial class LocalizedStrings {
         
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("App.Resources.LocalizedStrings", typeof(LocalizedStrings).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   Overrides the current thread's CurrentUICulture property for all
+        ///   resource lookups using this strongly typed resource class.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        // The ids of the three ALLREPORT_* keys are not in the first commit: 900103, 900104 and 900015
+        // are chosen ids that no other property uses.
+        internal static string ALLREPORT_Text103 {
+            get {
+                return ResourceManager.GetString(ReportTextCatalog.KeyLookup.GetKey(900103), resourceCulture);
+            }
+        }
+        
+        internal static string ALLREPORT_Text104 {
+            get {
+                return ResourceManager.GetString(ReportTextCatalog.KeyLookup.GetKey(900104), resourceCulture);
+            }
+        }
+        
+        internal static string ALLREPORT_Text15 {
+            get {
+                return ResourceManager.GetString(ReportTextCatalog.KeyLookup.GetKey(900015), resourceCulture);
+            }
+        }
+        
         internal static string LoadAddSurfaceYuk_groupBox1 {
             get {
                 return ResourceManager.GetString(ReportTextCatalog.KeyLookup.GetKey(311574), resourceCulture);

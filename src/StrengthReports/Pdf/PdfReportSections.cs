@@ -270,13 +270,13 @@ namespace StrengthReports.Pdf
 
 		/// <summary>
 		/// Writes the strong-column/weak-beam table for the -X direction. It reads the same X table
-		/// as the +X section and takes the MinusX moments and diffMinusX. The section is written
-		/// only when flag 464 is set.
+		/// as the +X section and takes the MinusX moments and diffMinusX. The section is skipped
+		/// when flag 464 is set.
 		/// </summary>
 		public void AddStrongColumnMinusXTables(Document documentPDF)
 		{
 			bool flag = ReportTextCatalog.KeyLookup.QueryFlag(464);
-			if (flag)
+			if (!flag)
 			{
 				BaseFont bf = BaseFont.CreateFont(ReportTextCatalog.KeyLookup.GetText(14994), ReportTextCatalog.KeyLookup.GetText(15050), true);
 				Font font = new Font(bf, 8f, 0);
@@ -465,6 +465,60 @@ namespace StrengthReports.Pdf
 				}
 				this.WriteGridToDocument(DataGridViewTableName, documentPDF);
 			}
+		}
+
+		/// <summary>
+		/// Adds a section title to the document as a paragraph of its own.
+		/// </summary>
+		public void AddSectionTitle(Document documentPDF, string title)
+		{
+			documentPDF.Add(new Paragraph(title));
+		}
+
+		/// <summary>
+		/// Creates a grid with one column per header entry, in the order given.
+		/// </summary>
+		public DataGridView CreateReportGrid(string[] header)
+		{
+			DataGridView grid = new DataGridView();
+			foreach (string text in header)
+			{
+				grid.Columns.Add(text, text);
+			}
+			return grid;
+		}
+
+		/// <summary>
+		/// Formats a table value with two decimals.
+		/// </summary>
+		public string FormatValue(double value)
+		{
+			return value.ToString("0.00");
+		}
+
+		/// <summary>
+		/// Writes the grid to the document as a table: the header row, then each row of the grid
+		/// (the grid's empty new-row line is left out).
+		/// </summary>
+		public void WriteGridToDocument(DataGridView grid, Document documentPDF)
+		{
+			PdfPTable table = new PdfPTable(grid.Columns.Count);
+			foreach (DataGridViewColumn column in grid.Columns)
+			{
+				table.AddCell(column.HeaderText);
+			}
+			foreach (DataGridViewRow row in grid.Rows)
+			{
+				if (row.IsNewRow)
+				{
+					continue;
+				}
+				foreach (DataGridViewCell cell in row.Cells)
+				{
+					table.AddCell(System.Convert.ToString(cell.Value));
+				}
+			}
+			documentPDF.Add(table);
 		}
     }
 }
