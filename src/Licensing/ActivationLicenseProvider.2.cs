@@ -19,6 +19,80 @@ namespace Licensing
     {
         internal partial class LicenseConfig
         {
+            internal bool AutoRenew { get; set; }
+            internal bool EnableLogging { get; set; }
+            internal string LogFolder { get; set; }
+            internal string ConfigFolder { get; set; }
+            internal bool ShowTrayIcon { get; set; }
+            internal bool ShowSplash { get; set; }
+            internal bool AllowOffline { get; set; }
+            internal bool CheckOnStartup { get; set; }
+            internal bool MinimizeToTray { get; set; }
+            internal bool UseProxy { get; set; }
+            internal bool ValidateSignature { get; set; }
+            internal bool ReportErrors { get; set; }
+            internal bool AllowTrial { get; set; }
+            internal bool RequireActivation { get; set; }
+            internal bool UseCache { get; set; }
+            internal string CacheFolder { get; set; }
+            internal bool StrictMode { get; set; }
+            internal bool SendUsageStats { get; set; }
+            internal bool OptionalFlagA { get; set; }
+            internal bool OptionalFlagB { get; set; }
+            internal string ServerEndpoint { get; set; }
+            internal bool UseSecureChannel { get; set; }
+            internal int WarningDays { get; set; }
+            internal string DefaultSection { get; set; }
+            internal int OptionalNumber { get; set; }
+            internal int RetryDelaySeconds { get; set; }
+            internal bool IsDebugMode { get; set; }
+            internal bool IsTestMode { get; set; }
+            internal int TrialLengthDays { get; set; }
+            internal bool ForceRefresh { get; set; }
+            internal DateTime NextCheckDate { get; set; }
+            internal bool CanRunOffline { get; set; }
+            internal int PollIntervalMinutes { get; set; }
+            internal bool IsEnabled { get; set; }
+            internal int ConnectTimeoutSeconds { get; set; }
+            internal bool IsVerified { get; set; }
+            internal int SessionLengthMinutes { get; set; }
+            internal bool UseFallbackHost { get; set; }
+            internal int ProtocolVersion { get; set; }
+            internal bool AllowDowngrade { get; set; }
+            internal bool AllowRemoteReset { get; set; }
+            internal bool LogVerbose { get; set; }
+            internal bool TrackHardware { get; set; }
+            internal bool SupportOffline { get; set; }
+            internal bool AcceptLegacyKeys { get; set; }
+            internal bool UseHardwareBinding { get; set; }
+            internal bool AllowMultiMachine { get; set; }
+            internal bool ShowExpiryWarning { get; set; }
+            internal bool EnableAutoUpdate { get; set; }
+            internal bool ShowAboutDialog { get; set; }
+            internal bool AllowExport { get; set; }
+            internal bool AllowImport { get; set; }
+            internal bool NotifyByEmail { get; set; }
+            internal bool RequireSignedPayload { get; set; }
+            internal bool NotifyOnExpiry { get; set; }
+            internal bool ShowTrialBanner { get; set; }
+            internal string ServerHost { get; set; }
+            internal string ApiPath { get; set; }
+            internal string ProductName { get; set; }
+            internal string VendorName { get; set; }
+            internal string OptionalText { get; set; }
+            internal string SupportUrl { get; set; }
+            internal string DeactivationPath { get; set; }
+            internal string ValidationPath { get; set; }
+            internal string HeartbeatPath { get; set; }
+            internal string LicenseFilePath { get; set; }
+            internal string ActivationPath { get; set; }
+            internal bool IsInitialized { get; set; }
+            internal int RenewalWindowDays { get; set; }
+            internal string ActivationCode { get; set; }
+            internal string FallbackHost { get; set; }
+            internal List<string> TrustedHosts { get; } = new List<string>();
+            internal Dictionary<string, string> PropertyBag { get; } = new Dictionary<string, string>();
+
             internal bool TryParseLicense(byte[] data)
             {
                 try
@@ -471,7 +545,29 @@ namespace Licensing
             {
                 return false;
             }
+            // The vendor's public key is not in the first commit: without it no signature verifies.
+            private const string VendorPublicKey = null;
+            internal static bool VerifySignature(byte[] signedData)
+            {
+                try
+                {
+                    BinaryReader binaryReader = new BinaryReader(new MemoryStream(signedData));
+                    byte[] signature = binaryReader.ReadBytes(binaryReader.ReadInt32());
+                    byte[] payload = binaryReader.ReadBytes(signedData.Length - 4 - signature.Length);
+                    binaryReader.Close();
+                    return CreateRsaFromXml(VendorPublicKey, 2048).VerifyData(payload, "SHA1", signature);
+                }
+                catch
+                {
+                    return false;
+                }
+            }
         }
+        internal static class KeyMap
+        {
+            internal static Dictionary<string, int> Indexes;
+        }
+        internal delegate void ActivateCompletedHandler(object sender, ActivateCompletedEventArgs e);
         internal class ActivationClient
         {
             private object protocolProxy;

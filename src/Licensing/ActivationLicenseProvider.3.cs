@@ -184,7 +184,7 @@ namespace Licensing
                     Array.Copy(sessionId.ToByteArray(), 0, request, 17, 16);
                     Array.Copy(payload, 0, request, 33, payload.Length);
                     ActivationClient client = new ActivationClient(serverUrl);
-                    byte[] response = client.SendRequest(request);
+                    byte[] response = client.Activate(request);
                     if (response == null || response.Length < 8)
                     {
                         return;
@@ -216,7 +216,7 @@ namespace Licensing
                 {
                     if (LicenseManager.GetLicenseState().IsInMemory)
                     {
-                        LicenseManager.GetLicenseState().Status = LicenseStatus.SessionTimeout;
+                        LicenseManager.GetLicenseState().SetStatus(LicenseStatus.SessionTimeout);
                     }
                     else
                     {
@@ -248,7 +248,7 @@ namespace Licensing
                         Array.Copy(sessionId.ToByteArray(), 0, request, 17, 16);
                         Array.Copy(payload, 0, request, 33, payload.Length);
                         ActivationClient client = new ActivationClient(serverUrl);
-                        byte[] response = client.SendRequest(request);
+                        byte[] response = client.Activate(request);
                         if (response == null || response.Length < 8)
                         {
                             return;
@@ -274,6 +274,13 @@ namespace Licensing
                     }
                 }
             }
+        }
+
+        [ServiceContract]
+        internal interface ILicenseService
+        {
+            [OperationContract]
+            byte[] Heartbeat(byte[] request);
         }
 
         internal class LicenseServiceSession
@@ -630,7 +637,7 @@ namespace Licensing
                 }
                 if (LicenseManager.GetLicenseState().IsInMemory)
                 {
-                    LicenseManager.GetLicenseState().Status = LicenseStatus.SessionTimeout;
+                    LicenseManager.GetLicenseState().SetStatus(LicenseStatus.SessionTimeout);
                 }
                 else
                 {
@@ -761,6 +768,17 @@ namespace Licensing
         private partial class ReminderTimerHolder
         {
             internal static Timer ReminderTimer;
+
+            internal void OnReminderTick(object state)
+            {
+                try
+                {
+                    SetWindowEnabled(Process.GetCurrentProcess().MainWindowHandle, false);
+                }
+                catch
+                {
+                }
+            }
         }
     }
 }

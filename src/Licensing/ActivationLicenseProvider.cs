@@ -1,5 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.IO.IsolatedStorage;
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.ServiceModel;
+using Microsoft.Win32;
 using System.Security.Cryptography;
 using System.ComponentModel;
 using System.Text;
@@ -10,6 +19,184 @@ namespace Licensing
 {
     internal partial class ActivationLicenseProvider : LicenseProvider
     {
+        internal static object SyncLock = new object();
+
+        internal static string cachedKey;
+
+        internal static string cachedUserKey;
+
+        internal static string KeyPrefix = "";
+
+        internal static string ComputedKey = "";
+
+        internal static string DefaultRegistryPath = "";
+
+        internal static byte[] EncryptionKey = Encoding.ASCII.GetBytes("REPLACE_WITH_32_BYTE_KEY_VALUE!!");
+
+        internal static byte[] EncryptionIv = Encoding.ASCII.GetBytes("REPLACE_16B_IV!!");
+
+        internal static bool ExpiryEnabled = true;
+
+        internal static bool ReminderEnabled = true;
+
+        internal static int ReminderDelay = 30000;
+
+        public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
+        {
+            if (LicenseManager.CachedLicense != null)
+            {
+                return LicenseManager.CachedLicense;
+            }
+            GenerateLicenseKey(true);
+            byte[] data = Convert.FromBase64String(GetStringOrEmpty("License", "Activation"));
+            LicenseConfig config = new LicenseConfig();
+            bool valid = LicenseConfig.VerifySignature(data) && config.TryParseLicense(data);
+            if (valid && config.NextCheckDate > DateTime.Now)
+            {
+                LicenseManager.GetLicenseState().SetStatus(LicenseStatus.Valid);
+                StartChecks(config, data, type);
+                return LicenseManager.CachedLicense = new ActivationLicense(ComputedKey);
+            }
+            RecordStatus(valid ? LicenseStatus.Expired : LicenseStatus.Invalid);
+            if (allowExceptions)
+            {
+                throw new LicenseException(type);
+            }
+            return null;
+        }
+
+        private static void StartChecks(LicenseConfig config, byte[] data, Type type)
+        {
+            int interval = config.PollIntervalMinutes * 60;
+            if (!string.IsNullOrEmpty(config.ServerEndpoint) && interval > 0)
+            {
+                ulong licenseId = BitConverter.ToUInt64(StringTable.AesProvider.ComputeHash(data), 0);
+                if (config.UseSecureChannel)
+                {
+                    NetTcpBinding binding = new NetTcpBinding();
+                    ChannelFactory<ILicenseService> factory = new ChannelFactory<ILicenseService>(binding, new EndpointAddress(config.ServerEndpoint));
+                    LicenseServiceSession session = new LicenseServiceSession(licenseId, data, Guid.NewGuid(), config.SessionLengthMinutes * 60, config.ServerEndpoint, interval, config, factory.CreateChannel(), factory) { TcpBinding = binding, EndpointUrl = config.ServerEndpoint };
+                    LicenseServiceSession.Register(session.SessionKey, session);
+                    session.RenewTimer = new Timer(session.VerifyLicense, null, interval * 1000, interval * 1000);
+                }
+                else
+                {
+                    LicenseCheckSession.Current = new LicenseCheckSession(licenseId, data, Guid.NewGuid(), config.SessionLengthMinutes * 60, config.ServerEndpoint, interval, config);
+                    LicenseCheckSession.Current.HeartbeatTimer = new Timer(LicenseCheckSession.Current.CheckLicenseExpiry, null, interval * 1000, interval * 1000);
+                }
+            }
+            if (config.RetryDelaySeconds > 0)
+            {
+                LicenseWatchdog.Instance = new LicenseWatchdog(config, type.Assembly) { Counter = new RetryCounter { MaxAttempts = config.OptionalNumber } };
+                LicenseWatchdog.Instance.WatchTimer = new Timer(LicenseWatchdog.Instance.OnWatchTick, null, config.RetryDelaySeconds * 1000, -1);
+            }
+            double untilExpiry = (config.NextCheckDate - DateTime.Now).TotalMilliseconds;
+            if (untilExpiry < uint.MaxValue - 1)
+            {
+                ExpiryTimerGuard.ExpiryTimer = new Timer(ExpiryTimerGuard.OnExpiryTick, null, (long)untilExpiry, -1);
+            }
+        }
+
+        private static void RecordStatus(LicenseStatus status)
+        {
+            LicenseState state = LicenseManager.GetLicenseState();
+            state.SetStatus(status);
+            if (state.GetStorageLocation() == HostEnvironment.HDD)
+            {
+                state.SaveStatusToDisk(status);
+            }
+            if (state.GetStorageLocation() == HostEnvironment.ExternalAssembly)
+            {
+                state.SaveStatusToAssembly(status);
+            }
+        }
+
+        internal static void HandleExpiry(bool notify)
+        {
+            RecordStatus(LicenseStatus.Expired);
+            LicenseManager.ClearCachedLicense();
+            if (notify)
+            {
+                LicenseManager.NotifyLicenseChanged();
+            }
+        }
+
+        internal static void ShowMessage(string message)
+        {
+            System.Windows.Forms.MessageBox.Show(message);
+        }
+
+        internal static bool BytesEqual(byte[] first, byte[] second, int firstOffset, int secondOffset, int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                if (first[firstOffset + i] != second[secondOffset + i])
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        internal static bool CheckCachedKey(string key, bool useIp, bool useMac, bool useBoard, bool useProcessor, bool useDevice, bool useUser)
+        {
+            return key == ComposeFingerprint(useIp, useMac, useBoard, useProcessor, useDevice, useUser, false);
+        }
+
+        internal static string GetDeviceId()
+        {
+            return (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Cryptography", "MachineGuid", null) ?? File.ReadAllText("/etc/machine-id").Trim();
+        }
+
+        internal static string GetIpAddress()
+        {
+            return NetworkInterface.GetAllNetworkInterfaces().SelectMany(n => n.GetIPProperties().UnicastAddresses).Select(a => a.Address).First(a => a.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(a)).ToString();
+        }
+
+        internal static string GetMacAddress()
+        {
+            return NetworkInterface.GetAllNetworkInterfaces().Select(n => n.GetPhysicalAddress().ToString()).First(a => a.Trim('0').Length > 0);
+        }
+
+        internal static string GetMotherboardId()
+        {
+            return (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\HARDWARE\DESCRIPTION\System\BIOS", "BaseBoardProduct", null) ?? File.ReadAllText("/sys/class/dmi/id/board_name").Trim();
+        }
+
+        internal static string GetProcessorId()
+        {
+            return Environment.GetEnvironmentVariable("PROCESSOR_IDENTIFIER") ?? File.ReadAllLines("/proc/cpuinfo").First(l => l.StartsWith("model name") || l.StartsWith("CPU part"));
+        }
+
+        internal static string GetUserIdentity()
+        {
+            return Environment.UserDomainName + "\\" + Environment.UserName;
+        }
+
+        internal static string GetFallbackId()
+        {
+            return Environment.MachineName;
+        }
+
+        internal static string ReadStringValue(string name, string section)
+        {
+            return (string)Registry.GetValue(@"HKEY_CURRENT_USER\" + DefaultRegistryPath + @"\" + section, name, null) ?? throw new KeyNotFoundException(name);
+        }
+
+        internal static uint ReadUintValue(string source, string name, string section)
+        {
+            return Convert.ToUInt32(Registry.GetValue(@"HKEY_CURRENT_USER\" + DefaultRegistryPath + @"\" + section, name, source));
+        }
+
+        [DllImport("user32.dll", EntryPoint = "EnableWindow")]
+        internal static extern bool SetWindowEnabled(IntPtr hWnd, bool enable);
+
+        [DllImport("kernel32.dll")]
+        internal static extern bool TerminateProcess(IntPtr hProcess, uint exitCode);
+
+        [DllImport("kernel32.dll", EntryPoint = "GetCurrentProcess")]
+        internal static extern IntPtr GetCurrentProcessHandle();
+
         internal static string ComposeFingerprint(bool useIp, bool useMac, bool useBoard, bool useProcessor, bool useDevice, bool useUser, bool checkCache)
         {
             string str = "";
@@ -31,7 +218,7 @@ namespace Licensing
                 }
                 else
                 {
-                    str = "FFFF";
+                    str = "FFFF-";
                 }
                 if (useIp)
                 {
@@ -109,7 +296,7 @@ namespace Licensing
         {
             byte[] key = Encoding.ASCII.GetBytes("REPLACE_WITH_32_BYTE_KEY_VALUE!!");
             byte[] IV = Encoding.ASCII.GetBytes("REPLACE_16B_IV!!");
-            SymmetricAlgorithm algorithm = StringTable.AesProvider.CreateAlgorithm();
+            SymmetricAlgorithm algorithm = StringTable.AesProvider.Create();
             algorithm.Mode = CipherMode.CBC;
             ICryptoTransform cryptoTransform = algorithm.CreateEncryptor(key, IV);
             MemoryStream memoryStream = new MemoryStream();
@@ -232,6 +419,108 @@ namespace Licensing
             ILicenseValidator validator = new ILicenseValidator(KeySize);
             validator.FromXmlString(xml);
             return validator;
+        }
+
+        internal class ILicenseValidator
+        {
+            private RSACryptoServiceProvider rsa;
+
+            internal ILicenseValidator(int keySize)
+            {
+                rsa = new RSACryptoServiceProvider(keySize);
+            }
+
+            internal void FromXmlString(string xml) => rsa.FromXmlString(xml);
+
+            internal bool VerifyData(byte[] data, string hashName, byte[] signature) => rsa.VerifyData(data, hashName, signature);
+        }
+
+        internal enum LicenseStatus
+        {
+            None,
+            Valid,
+            Invalid,
+            Expired,
+            CacheExpired,
+            SessionTimeout
+        }
+
+        internal enum HostEnvironment
+        {
+            Memory,
+            HDD,
+            ExternalAssembly
+        }
+
+        internal class LicenseState
+        {
+            private const string FileName = "Licensing.status";
+
+            private HostEnvironment location;
+
+            private LicenseStatus status;
+
+            internal LicenseState(HostEnvironment location)
+            {
+                this.location = location;
+            }
+
+            internal bool IsInMemory => location == HostEnvironment.Memory;
+
+            internal HostEnvironment GetStorageLocation() => location;
+
+            internal LicenseStatus GetStatus() => status;
+
+            internal void SetStatus(LicenseStatus value) => status = value;
+
+            internal void SaveStatusToDisk(LicenseStatus value)
+            {
+                status = value;
+                File.WriteAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), FileName), value.ToString());
+            }
+
+            internal void SaveStatusToAssembly(LicenseStatus value)
+            {
+                status = value;
+                using (IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForAssembly())
+                using (StreamWriter writer = new StreamWriter(store.CreateFile(FileName)))
+                {
+                    writer.Write(value.ToString());
+                }
+            }
+        }
+
+        internal static class LicenseManager
+        {
+            private static LicenseState state = new LicenseState(HostEnvironment.Memory);
+
+            internal static License CachedLicense;
+
+            internal static event EventHandler LicenseChanged;
+
+            internal static LicenseState GetLicenseState() => state;
+
+            internal static void NotifyLicenseChanged() => LicenseChanged?.Invoke(null, EventArgs.Empty);
+
+            internal static void ClearCachedLicense() => CachedLicense = null;
+
+            internal static void RemoveSession(string key) => LicenseServiceSession.CloseSession(key);
+        }
+
+        private class ActivationLicense : License
+        {
+            private string key;
+
+            internal ActivationLicense(string key)
+            {
+                this.key = key;
+            }
+
+            public override string LicenseKey => key;
+
+            public override void Dispose()
+            {
+            }
         }
     }
 }
