@@ -9,19 +9,14 @@ using System.Windows.Threading;
 using System.Runtime.Serialization.Formatters.Binary;
 
 
-using _3DTools;
 using BriefFiniteElementNet;
-using BriefFiniteElementNet.Common;
-using BriefFiniteElementNet.Drawing;
 
-using BriefFiniteElementNet.Loads;
 using MathNet.Numerics.LinearAlgebra.Double;
 
 
 
 using ALTAVO.elements;
 using ALTAVO.sections;
-using ALTAVO.fdlg;
 using ALTAVO.slabend;
 using ALTAVO.mesh;
 using System.Windows.Documents;
@@ -310,8 +305,8 @@ namespace VELBEBEX
                             ky2 = ky2 + ProjectGlobalTTPLAKKonsol.listDY[uy2];
                             for (int uy3 = 0; uy3 < ProjectGlobalTTPLAKKonsol.listDX.Count(); uy3++)
                             {
-                                bool fz = nodeHasFloor(ky, ky2, ky3);
                                 ky = ky + ProjectGlobalTTPLAKKonsol.listDX[uy3];
+                                bool fz = nodeHasFloor(ky, ky2, ky3);
                                 GridPointXYZ a = new GridPointXYZ(ky, ky2, ky3, fz);
                                 ProjectGlobalTTPLAKKonsol.listGridPointXYZ.Add(a);
                             }

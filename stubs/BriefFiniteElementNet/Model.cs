@@ -1,7 +1,7 @@
 // Stand-in for BriefFiniteElementNet (a finite-element library that no registry serves): a plain model
 // with no solver. Only the members that the program calls are here: the model with its nodes and
-// elements, the node with its location, the point, the element with its label and nodes, the load
-// combination and the force.
+// elements, the node with its location, the point, the element with its label, nodes and material class,
+// the load combination and the force.
 using System;
 using System.Collections.Generic;
 
@@ -48,6 +48,11 @@ namespace BriefFiniteElementNet
     {
         public string Label { get; set; }
         public Node[] Nodes { get; set; }
+
+        /// <summary>
+        /// The material's strength class as the program gives it (for concrete, e.g. 30 for C30).
+        /// </summary>
+        public double MaterialClass { get; set; }
     }
 
     /// <summary>
