@@ -23,6 +23,10 @@ namespace VELBEBEX
             this.dataGridViewGridDZ = new System.Windows.Forms.DataGridView();
             this.elementHostMain = new System.Windows.Forms.Integration.ElementHost();
             this.MainViewport = new System.Windows.Controls.Viewport3D();
+            this.menuStripMain = new System.Windows.Forms.MenuStrip();
+            this.toolStripMenuItemReports = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemReport = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemConnectionReport = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewGridDX)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewGridDY)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewGridDZ)).BeginInit();
@@ -62,6 +66,18 @@ namespace VELBEBEX
             this.elementHostMain.Name = "elementHostMain";
             this.elementHostMain.Child = this.MainViewport;
             //
+            // menuStripMain: the reports of the open project.
+            //
+            this.menuStripMain.Items.Add(this.toolStripMenuItemReports);
+            this.menuStripMain.Name = "menuStripMain";
+            this.toolStripMenuItemReports.DropDownItems.Add(this.toolStripMenuItemReport);
+            this.toolStripMenuItemReports.DropDownItems.Add(this.toolStripMenuItemConnectionReport);
+            this.toolStripMenuItemReports.Text = "Reports";
+            this.toolStripMenuItemReport.Text = "Report...";
+            this.toolStripMenuItemReport.Click += new System.EventHandler(this.toolStripMenuItemReport_Click);
+            this.toolStripMenuItemConnectionReport.Text = "Connection report...";
+            this.toolStripMenuItemConnectionReport.Click += new System.EventHandler(this.toolStripMenuItemConnectionReport_Click);
+            //
             // TTPLAKKONSOL
             //
             this.ClientSize = new System.Drawing.Size(1000, 700);
@@ -69,6 +85,8 @@ namespace VELBEBEX
             this.Controls.Add(this.dataGridViewGridDZ);
             this.Controls.Add(this.dataGridViewGridDY);
             this.Controls.Add(this.dataGridViewGridDX);
+            this.Controls.Add(this.menuStripMain);
+            this.MainMenuStrip = this.menuStripMain;
             this.Name = "TTPLAKKONSOL";
             this.Text = "TTPLAKKONSOL";
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewGridDX)).EndInit();
@@ -82,5 +100,9 @@ namespace VELBEBEX
         private System.Windows.Forms.DataGridView dataGridViewGridDZ;
         private System.Windows.Forms.Integration.ElementHost elementHostMain;
         private System.Windows.Controls.Viewport3D MainViewport;
+        private System.Windows.Forms.MenuStrip menuStripMain;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemReports;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemReport;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemConnectionReport;
     }
 }

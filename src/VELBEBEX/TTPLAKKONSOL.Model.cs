@@ -14,11 +14,23 @@ namespace VELBEBEX
     /// The console: the grids of the open project and its model in a 3D view. Each add-method puts one
     /// member into ProjectGlobalTTPLAKKonsol.model (nodes shared by location) and draws it.
     /// </summary>
+    [System.ComponentModel.LicenseProvider(typeof(Licensing.ActivationLicenseProvider))]
     public partial class TTPLAKKONSOL
     {
         public TTPLAKKONSOL()
         {
+            System.ComponentModel.LicenseManager.Validate(typeof(TTPLAKKONSOL), this);
             InitializeComponent();
+        }
+
+        private void toolStripMenuItemReport_Click(object sender, EventArgs e)
+        {
+            new PdfReports.PdfReportExporter().ExportReport();
+        }
+
+        private void toolStripMenuItemConnectionReport_Click(object sender, EventArgs e)
+        {
+            new PdfReports.PdfReportExporter().ExportConnectionReport();
         }
 
         /// <summary>
