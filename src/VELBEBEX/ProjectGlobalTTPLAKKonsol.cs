@@ -14,41 +14,39 @@ namespace VELBEBEX
     /// </summary>
     public static class ProjectGlobalTTPLAKKonsol
     {
-        public static Model model = new Model();
+        public static Model model;
 
         // Gridline spacings (each list starts with 0), the X positions of truss gridlines, and the grid points.
-        public static List<double> listDX = new List<double>(), listDY = new List<double>(), listDZ = new List<double>(),
-            listDXMakas = new List<double>();
-        public static List<GridPointXYZ> listGridPointXYZ = new List<GridPointXYZ>();
+        public static List<double> listDX, listDY, listDZ, listDXMakas;
+        public static List<GridPointXYZ> listGridPointXYZ;
 
-        public static Hashtable hashJointRestraints = new Hashtable(), hashKolonb = new Hashtable(),
-            hashElementSections = new Hashtable(), hashSoketResults = new Hashtable(),
-            hashDrawingElementNameList = new Hashtable(), hashCustomLoads = new Hashtable();
+        public static Hashtable hashJointRestraints, hashKolonb, hashElementSections, hashSoketResults,
+            hashDrawingElementNameList, hashCustomLoads;
 
-        public static List<Cls_Floor> listFloor = new List<Cls_Floor>();
-        public static List<CTriangleFloor> listTriangleFloor = new List<CTriangleFloor>(), listTriangleCati = new List<CTriangleFloor>();
-        public static ArrayList listVincler = new ArrayList();
-        public static List<Element_DuvarPerdeAltıTemelX> listDuvarPerdeAltıX = new List<Element_DuvarPerdeAltıTemelX>();
-        public static List<Element_DuvarPerdeAltıTemelY> listDuvarPerdeAltıY = new List<Element_DuvarPerdeAltıTemelY>();
-        public static List<Element_Fener> listFener = new List<Element_Fener>();
-        public static List<elements.Element_PerdeXCollection> listPerdeX = new List<elements.Element_PerdeXCollection>();
-        public static List<elements.Element_PerdeYCollection> listPerdeY = new List<elements.Element_PerdeYCollection>();
-        public static List<elements.Element_PanelX> listPanelX = new List<elements.Element_PanelX>();
-        public static List<elements.Element_PanelY> listPanelY = new List<elements.Element_PanelY>();
-        public static List<Element_BagKirişi> listBkX = new List<Element_BagKirişi>(), listBkY = new List<Element_BagKirişi>();
-        public static List<CTemelKesit> listTekilTemel = new List<CTemelKesit>();
-        public static List<Element_MatFoundation> listMatTemel = new List<Element_MatFoundation>();
-        public static List<Element_SeritTemelX> listSeritTemelX = new List<Element_SeritTemelX>();
-        public static List<Element_SeritTemelY> listSeritTemelY = new List<Element_SeritTemelY>();
-        public static List<Element_KirisSeritTemelX> listKirisSeritTemelX = new List<Element_KirisSeritTemelX>();
-        public static List<Element_KirisSeritTemelY> listKirisSeritTemelY = new List<Element_KirisSeritTemelY>();
-        public static List<Element_PerdeTemelX> listPerdeTemelX = new List<Element_PerdeTemelX>();
-        public static List<Element_PerdeTemelY> listPerdeTemelY = new List<Element_PerdeTemelY>();
-        public static List<CMeshedMakas> listMakas = new List<CMeshedMakas>();
-        public static List<Element_SteelTruss> listSteelTrussMakas = new List<Element_SteelTruss>();
-        public static List<CMeshedIKiris> listIKiris = new List<CMeshedIKiris>();
-        public static List<CMeshedDikdortgenKiris> listDikdortgentKiris = new List<CMeshedDikdortgenKiris>();
-        public static List<CMeshedKopruKiris> listKopruKiris = new List<CMeshedKopruKiris>();
+        public static List<Cls_Floor> listFloor;
+        public static List<CTriangleFloor> listTriangleFloor, listTriangleCati;
+        public static ArrayList listVincler;
+        public static List<Element_DuvarPerdeAltıTemelX> listDuvarPerdeAltıX;
+        public static List<Element_DuvarPerdeAltıTemelY> listDuvarPerdeAltıY;
+        public static List<Element_Fener> listFener;
+        public static List<elements.Element_PerdeXCollection> listPerdeX;
+        public static List<elements.Element_PerdeYCollection> listPerdeY;
+        public static List<elements.Element_PanelX> listPanelX;
+        public static List<elements.Element_PanelY> listPanelY;
+        public static List<Element_BagKirişi> listBkX, listBkY;
+        public static List<CTemelKesit> listTekilTemel;
+        public static List<Element_MatFoundation> listMatTemel;
+        public static List<Element_SeritTemelX> listSeritTemelX;
+        public static List<Element_SeritTemelY> listSeritTemelY;
+        public static List<Element_KirisSeritTemelX> listKirisSeritTemelX;
+        public static List<Element_KirisSeritTemelY> listKirisSeritTemelY;
+        public static List<Element_PerdeTemelX> listPerdeTemelX;
+        public static List<Element_PerdeTemelY> listPerdeTemelY;
+        public static List<CMeshedMakas> listMakas;
+        public static List<Element_SteelTruss> listSteelTrussMakas;
+        public static List<CMeshedIKiris> listIKiris;
+        public static List<CMeshedDikdortgenKiris> listDikdortgentKiris;
+        public static List<CMeshedKopruKiris> listKopruKiris;
 
         // Connections between the members (MAB: the connection types of the floors and the roof).
         public static bool isArakatMafsallıConnection = true, isCompleteMafsalConnection, isArakatRigidConnectionMAB3,
@@ -74,10 +72,15 @@ namespace VELBEBEX
         public static int BKS, DD;
 
         // Name counters: the number the next member, gridline or node of each kind gets.
-        public static int nodeNumber = 1, aralıkNameX = 1, aralıkNameY = 1, aralıkNameZ = 1, slabName = 1,
-            beamNameIndependentKiris = 1, colName = 1, colName2 = 50001, olukName = 1, sundurmaName = 1, beamNamet = 1,
-            beamName = 1, beamNameBDK = 1, beamNameIM = 1, beamNameI = 1, beamNameVinc = 1, beamNameTTP = 1, seritTemel = 1,
-            matTemel = 1, eName = 1, xName = 0, makName = 1;
+        public static int nodeNumber, aralıkNameX, aralıkNameY, aralıkNameZ, slabName, beamNameIndependentKiris, colName,
+            colName2, olukName, sundurmaName, beamNamet, beamName, beamNameBDK, beamNameIM, beamNameI, beamNameVinc,
+            beamNameTTP, seritTemel, matTemel, eName, xName, makName;
+
+        // The lists, tables and counters start as clearAllLists leaves them.
+        static ProjectGlobalTTPLAKKonsol()
+        {
+            clearAllLists();
+        }
 
         /// <summary>
         /// Empties the project's model, lists and tables and resets the name counters.
