@@ -118,7 +118,7 @@ namespace VELBEBEX
 
         /// <summary>
         /// The purlins (aşık) between neighbouring steel trusses: members along X, the first at the trusses' start
-        /// and then one every aşıkAralıgı up to the last Y gridline.
+        /// and then one every aşıkAralıgı up to the last Y gridline, which counts within rounding.
         /// </summary>
         public void addAşıkElementsTrussMakasFile()
         {
@@ -127,7 +127,7 @@ namespace VELBEBEX
             for (int i = 1; i < trusses.Count; i++)
             {
                 BriefFiniteElementNet.Point a = trusses[i - 1].StartNode.Location, b = trusses[i].StartNode.Location;
-                int count = spacing > 0 ? (int)Math.Floor((yEnd - a.Y) / spacing) : 0;
+                int count = spacing > 0 ? (int)Math.Floor((yEnd - a.Y) / spacing + 1e-9) : 0;
                 for (int k = 0; k <= count; k++)
                 {
                     double y = a.Y + k * spacing;
