@@ -8,11 +8,15 @@ namespace VELBEBEX
     /// <summary>
     /// Maps the type names of a project file to this program's types. A type of this program or of the
     /// stand-ins is found by its full name whatever assembly the file names, also as an argument of a generic
-    /// type (List`1[[T, OtherAssembly, ...]]); any other type is loaded from the assembly the file names.
+    /// type (List`1[[T, OtherAssembly, ...]]). Of any other assembly only the plain values and collections
+    /// that a project holds are read; a file that names another type is refused.
     /// </summary>
     public class FemNetSerializationBinderFAB : SerializationBinder
     {
         private static readonly Assembly[] ownAssemblies = { typeof(FemNetSerializationBinderFAB).Assembly, typeof(BriefFiniteElementNet.Model).Assembly };
+        private static readonly string[] valueTypes = { "System.String", "System.Collections.Hashtable", "System.Collections.ArrayList",
+            "System.Collections.Generic.List`1", "System.Collections.Generic.Dictionary`2", "System.Collections.Generic.KeyValuePair`2",
+            "System.Collections.Generic.ObjectEqualityComparer`1", "System.Collections.Generic.GenericEqualityComparer`1" };
 
         public override Type BindToType(string assemblyName, string typeName)
         {
@@ -40,7 +44,8 @@ namespace VELBEBEX
                 if (type != null)
                     return type;
             }
-            return assembly == null ? Type.GetType(name, false, ignoreCase) : assembly.GetType(name, false, ignoreCase);
+            Type other = assembly == null ? Type.GetType(name, false, ignoreCase) : assembly.GetType(name, false, ignoreCase);
+            return other != null && other.Assembly == typeof(object).Assembly && (other.IsPrimitive || Array.IndexOf(valueTypes, other.FullName) >= 0) ? other : null;
         }
     }
 }

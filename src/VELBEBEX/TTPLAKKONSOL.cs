@@ -94,8 +94,8 @@ namespace VELBEBEX
                     }
 
                     dataGridViewGridDX.Rows[0].Cells[0].Value = "X";
-                    dataGridViewGridDY.Rows[0].Cells[0].Value = "X";
-                    dataGridViewGridDZ.Rows[0].Cells[0].Value = "X";
+                    dataGridViewGridDY.Rows[0].Cells[0].Value = "Y";
+                    dataGridViewGridDZ.Rows[0].Cells[0].Value = "Z";
 
 
                     if (myd.colonBoyunaClass != null) ALTAVO.materials.CElemanSteelClasses.colonBoyunaClass = myd.colonBoyunaClass; else ALTAVO.materials.CElemanSteelClasses.colonBoyunaClass = new ALTAVO.materials.CSteelB420C();

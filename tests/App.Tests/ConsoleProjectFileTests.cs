@@ -75,6 +75,13 @@ namespace App.Tests
                 Assert.Equal("C1", readFrame.Label);
                 Assert.True(readFrame.HingedAtEnd);
                 Assert.Equal(4, readFrame.Nodes[1].Location.Z);
+
+                // A file that names a type which no project holds is refused.
+                myd.hashCustomLoads["K2"] = new System.Text.StringBuilder("K2");
+                using (FileStream s = File.Create(file))
+                    new BinaryFormatter().Serialize(s, myd);
+                using (FileStream s = File.OpenRead(file))
+                    Assert.Throws<TypeLoadException>(() => new BinaryFormatter { Binder = new FemNetSerializationBinderFAB() }.Deserialize(s));
             }
             finally
             {

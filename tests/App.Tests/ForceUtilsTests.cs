@@ -13,16 +13,19 @@ namespace App.Tests
             return elm;
         }
 
-        // Along global X, 3 long: My = 10x and Fz = -6 + 2x. The last sample is at 2.9, not at the far end.
+        // Along global X, 3 long: My = 10x and Fz = -6 + 2x; the moment peaks at the far end.
         [Fact]
         public void ScansMomentAndShearAlongTheElement()
         {
             LoadCombination comb = new LoadCombination();
             FrameElement2Node elm = Frame(3, 0, 0, comb, new Force(0, 0, -6, 0, 0, 0), new Force(0, 0, 0, 0, 30, 0));
-            Assert.Equal(29, CForceUtils.getMaxMomentKirisIndependent(elm, comb), 9);
+            Assert.Equal(30, CForceUtils.getMaxMomentKirisIndependent(elm, comb), 9);
             Assert.Equal(15, CForceUtils.getMomentKirisIndependent(elm, 1.5, comb), 9);
             Assert.Equal(6, CForceUtils.getMaxVKirisIndependent(elm, comb), 9);
             Assert.Equal(3, CForceUtils.getVKirisIndependent(elm, 1.5, comb), 9);
+
+            FrameElement2Node endShear = Frame(3, 0, 0, comb, new Force(0, 0, 0, 0, 0, 0), new Force(0, 0, 6, 0, 0, 0));
+            Assert.Equal(6, CForceUtils.getMaxVKirisIndependent(endShear, comb), 9);
         }
 
         [Fact]

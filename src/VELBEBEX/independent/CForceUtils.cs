@@ -15,14 +15,16 @@ namespace VELBEBEX.independent
             double dMaxVal = -1;
             double ElementLength = elm.GetElementLength();
             double deltaX = 0.1;
-            // Samples every 0.1 length units from 0 and stops before ElementLength, so the far end
-            // is not read. A zero-length element runs no sample and returns -1.
+            // Samples every 0.1 length units from 0 while below ElementLength, then the far end itself.
+            // An element of no length has no axes to transform along and returns -1.
             for (double D = 0; D < ElementLength; D += deltaX)
             {
                 Force f = elm.TransformLocalToGlobal(elm.GetInternalForceAt(D, comb));
                 double fabsMy = System.Math.Abs(f.My);
                 if (fabsMy > dMaxVal) { dMaxVal = fabsMy; }
             }
+            double fabsEndMy = getMomentKirisIndependent(elm, ElementLength, comb);
+            if (fabsEndMy > dMaxVal) { dMaxVal = fabsEndMy; }
             return dMaxVal;
         }
 
@@ -45,6 +47,8 @@ namespace VELBEBEX.independent
                 double fabsFz = System.Math.Abs(f.Fz);
                 if (fabsFz > dMaxVal) { dMaxVal = fabsFz; }
             }
+            double fabsEndFz = getVKirisIndependent(elm, ElementLength, comb);
+            if (fabsEndFz > dMaxVal) { dMaxVal = fabsEndFz; }
             return dMaxVal;
         }
 
