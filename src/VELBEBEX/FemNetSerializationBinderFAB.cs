@@ -16,7 +16,7 @@ namespace VELBEBEX
         private static readonly Assembly[] ownAssemblies = { typeof(FemNetSerializationBinderFAB).Assembly, typeof(BriefFiniteElementNet.Model).Assembly };
         private static readonly string[] valueTypes = { "System.String", "System.Collections.Hashtable", "System.Collections.ArrayList",
             "System.Collections.Generic.List`1", "System.Collections.Generic.Dictionary`2", "System.Collections.Generic.KeyValuePair`2",
-            "System.Collections.Generic.ObjectEqualityComparer`1", "System.Collections.Generic.GenericEqualityComparer`1" };
+            "System.Collections.Generic.ObjectEqualityComparer`1" };
 
         public override Type BindToType(string assemblyName, string typeName)
         {
